@@ -2,7 +2,7 @@ namespace IPOSwebBrowser
 {
 	public class WebBrowserForm : System.Windows.Forms.Form
 	{
-		private System.ComponentModel.IContainer components;
+		private System.ComponentModel.IContainer components = null;
 
 		private AxSHDocVw.AxWebBrowser WebBrowser;
 
